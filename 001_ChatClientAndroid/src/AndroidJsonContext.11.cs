@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace ChatClientAndroid
+{
+    // Source-generated metadata lets these types be serialized without runtime reflection, so
+    // trimming on Android cannot strip what the serializer needs. Any type handed to this context
+    // at the top level must be listed here, or the call fails at runtime because no metadata
+    // exists for it. A type and a List of it are separate entries, so a List<X> body needs its own
+    // List<X> line. The primitives and the string dictionary are listed for bodies or payloads
+    // that are a bare value or a plain map. Camel case turns a property such as UserId into
+    // "userId" when writing, and case-insensitive matching also reads "UserId" or "userid".
+    // Changing either option changes the wire names or the matching for every listed type at once.
+    [JsonSourceGenerationOptions(
+        PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+        PropertyNameCaseInsensitive = true)]
+    [JsonSerializable(typeof(LoginRequest))]
+    [JsonSerializable(typeof(RegisterRequest))]
+    [JsonSerializable(typeof(EmailOnlyRequest))]
+    [JsonSerializable(typeof(ResetPasswordRequest))]
+    [JsonSerializable(typeof(GoogleLoginRequest))]
+    [JsonSerializable(typeof(LoginResponse))]
+    [JsonSerializable(typeof(RefreshSessionRequest))]
+    [JsonSerializable(typeof(RefreshSessionResponse))]
+    [JsonSerializable(typeof(RegisterPushDeviceRequest))]
+    [JsonSerializable(typeof(RemovePushDeviceRequest))]
+    [JsonSerializable(typeof(AndroidClientVersionResponse))]
+    [JsonSerializable(typeof(List<ContactItem>))]
+    [JsonSerializable(typeof(List<MessageItem>))]
+    [JsonSerializable(typeof(List<int>))]
+    [JsonSerializable(typeof(List<GroupItem>))]
+    [JsonSerializable(typeof(GroupItem))]
+    [JsonSerializable(typeof(List<GroupMemberItem>))]
+    [JsonSerializable(typeof(List<IncomingGroupRequestItem>))]
+    [JsonSerializable(typeof(List<OutgoingGroupRequestItem>))]
+    [JsonSerializable(typeof(List<IncomingGroupInvitationItem>))]
+    [JsonSerializable(typeof(List<OutgoingGroupInvitationItem>))]
+    [JsonSerializable(typeof(OutgoingGroupInvitationItem))]
+    [JsonSerializable(typeof(List<ActivityItem>))]
+    [JsonSerializable(typeof(SendMessageRequest))]
+    [JsonSerializable(typeof(SendMessageResponse))]
+    [JsonSerializable(typeof(DirectEncryptedMessagePayload))]
+    [JsonSerializable(typeof(AttachmentMetadata))]
+    [JsonSerializable(typeof(ReplyPreview))]
+    [JsonSerializable(typeof(PublishSignalPreKeyPayload))]
+    [JsonSerializable(typeof(SignalPreKeyBundleResponse))]
+    [JsonSerializable(typeof(List<SignalPreKeyBundleResponse>))]
+    [JsonSerializable(typeof(List<SecureMessagingDeviceResponse>))]
+    [JsonSerializable(typeof(DeviceEncryptedContent))]
+    [JsonSerializable(typeof(List<DeviceEncryptedContent>))]
+    [JsonSerializable(typeof(UserProfileResponse))]
+    [JsonSerializable(typeof(UpdateUserNameRequest))]
+    [JsonSerializable(typeof(UpdateUserNameResponse))]
+    [JsonSerializable(typeof(AccountDeleteResponse))]
+    [JsonSerializable(typeof(DeleteAccountRequest))]
+    [JsonSerializable(typeof(ContactActionResponse))]
+    [JsonSerializable(typeof(PatchContactFlagsRequest))]
+    [JsonSerializable(typeof(AddContactRequest))]
+    [JsonSerializable(typeof(SendContactInviteRequest))]
+    [JsonSerializable(typeof(GoogleContactImportItem))]
+    [JsonSerializable(typeof(List<GoogleContactImportItem>))]
+    [JsonSerializable(typeof(SendGroupMessageRequest))]
+    [JsonSerializable(typeof(SendEncryptedGroupMessageRequest))]
+    [JsonSerializable(typeof(GroupActionResponse))]
+    [JsonSerializable(typeof(GroupActivityChanged))]
+    [JsonSerializable(typeof(InviteUserToGroupRequest))]
+    [JsonSerializable(typeof(EmptyRequest))]
+    [JsonSerializable(typeof(GroupKeyResponse))]
+    [JsonSerializable(typeof(ClientSettingsResponse))]
+    [JsonSerializable(typeof(GroupKeyDeviceContentRequest))]
+    [JsonSerializable(typeof(List<GroupKeyDeviceContentRequest>))]
+    [JsonSerializable(typeof(UpsertGroupKeyRequest))]
+    [JsonSerializable(typeof(GroupKeyPayload))]
+    [JsonSerializable(typeof(GroupKeyCacheEntry))]
+    [JsonSerializable(typeof(List<GroupKeyCacheEntry>))]
+    [JsonSerializable(typeof(GroupEncryptedEnvelope))]
+    [JsonSerializable(typeof(GroupEncryptedMessagePayload))]
+    [JsonSerializable(typeof(GroupAttachmentMetadata))]
+    [JsonSerializable(typeof(WebSocketEnvelope))]
+    [JsonSerializable(typeof(Dictionary<string, string>))]
+    [JsonSerializable(typeof(UserPresenceChanged))]
+    [JsonSerializable(typeof(ReadReceipt))]
+    [JsonSerializable(typeof(MessageDeletedEnvelope))]
+    [JsonSerializable(typeof(TypingIndicator))]
+    [JsonSerializable(typeof(CallSignal))]
+    [JsonSerializable(typeof(string))]
+    [JsonSerializable(typeof(int))]
+    [JsonSerializable(typeof(long))]
+    [JsonSerializable(typeof(bool))]
+    internal sealed partial class AndroidJsonContext : JsonSerializerContext;
+}

@@ -1,0 +1,91 @@
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace ChatClientAndroid
+{
+    // Only the types listed here get generated serialization metadata, so a new payload type, or a
+    // new List<T> or other wrapper used at the top level, must be added or it cannot go through
+    // this context. A List<T> entry also brings in its element type. The string, int, long and
+    // bool entries cover payloads that are a bare value. The camel case policy renames properties
+    // only on write, while reading matches names without regard to case, so "userId" and "UserId"
+    // bind alike. Dictionary keys are not renamed by this policy, so Dictionary<string, string>
+    // keys keep their exact case. Metadata is generated at build time, so serialization does not
+    // depend on runtime reflection that trimming may remove.
+    [JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, PropertyNameCaseInsensitive = true)]
+    [JsonSerializable(typeof(LoginRequest))]
+    [JsonSerializable(typeof(RegisterRequest))]
+    [JsonSerializable(typeof(EmailOnlyRequest))]
+    [JsonSerializable(typeof(ResetPasswordRequest))]
+    [JsonSerializable(typeof(GoogleLoginRequest))]
+    [JsonSerializable(typeof(LoginResponse))]
+    [JsonSerializable(typeof(RefreshSessionRequest))]
+    [JsonSerializable(typeof(RefreshSessionResponse))]
+    [JsonSerializable(typeof(RegisterPushDeviceRequest))]
+    [JsonSerializable(typeof(RemovePushDeviceRequest))]
+    [JsonSerializable(typeof(AndroidClientVersionResponse))]
+    [JsonSerializable(typeof(List<ContactItem>))]
+    [JsonSerializable(typeof(List<MessageItem>))]
+    [JsonSerializable(typeof(List<int>))]
+    [JsonSerializable(typeof(List<GroupItem>))]
+    [JsonSerializable(typeof(GroupItem))]
+    [JsonSerializable(typeof(List<GroupMemberItem>))]
+    [JsonSerializable(typeof(List<IncomingGroupRequestItem>))]
+    [JsonSerializable(typeof(List<OutgoingGroupRequestItem>))]
+    [JsonSerializable(typeof(List<IncomingGroupInvitationItem>))]
+    [JsonSerializable(typeof(List<OutgoingGroupInvitationItem>))]
+    [JsonSerializable(typeof(OutgoingGroupInvitationItem))]
+    [JsonSerializable(typeof(List<ActivityItem>))]
+    [JsonSerializable(typeof(SendMessageRequest))]
+    [JsonSerializable(typeof(SendMessageResponse))]
+    [JsonSerializable(typeof(DirectEncryptedMessagePayload))]
+    [JsonSerializable(typeof(AttachmentMetadata))]
+    [JsonSerializable(typeof(ReplyPreview))]
+    [JsonSerializable(typeof(PublishSignalPreKeyPayload))]
+    [JsonSerializable(typeof(SignalPreKeyBundleResponse))]
+    [JsonSerializable(typeof(List<SignalPreKeyBundleResponse>))]
+    [JsonSerializable(typeof(List<SecureMessagingDeviceResponse>))]
+    [JsonSerializable(typeof(DeviceEncryptedContent))]
+    [JsonSerializable(typeof(List<DeviceEncryptedContent>))]
+    [JsonSerializable(typeof(UserProfileResponse))]
+    [JsonSerializable(typeof(UpdateUserNameRequest))]
+    [JsonSerializable(typeof(UpdateUserNameResponse))]
+    [JsonSerializable(typeof(AccountDeleteResponse))]
+    [JsonSerializable(typeof(DeleteAccountRequest))]
+    [JsonSerializable(typeof(ContactActionResponse))]
+    [JsonSerializable(typeof(PatchContactFlagsRequest))]
+    [JsonSerializable(typeof(AddContactRequest))]
+    [JsonSerializable(typeof(SendContactInviteRequest))]
+    [JsonSerializable(typeof(GoogleContactImportItem))]
+    [JsonSerializable(typeof(List<GoogleContactImportItem>))]
+    [JsonSerializable(typeof(SendGroupMessageRequest))]
+    [JsonSerializable(typeof(SendEncryptedGroupMessageRequest))]
+    [JsonSerializable(typeof(GroupActionResponse))]
+    [JsonSerializable(typeof(GroupActivityChanged))]
+    [JsonSerializable(typeof(InviteUserToGroupRequest))]
+    [JsonSerializable(typeof(EmptyRequest))]
+    [JsonSerializable(typeof(GroupKeyResponse))]
+    [JsonSerializable(typeof(ClientSettingsResponse))]
+    [JsonSerializable(typeof(GroupKeyDeviceContentRequest))]
+    [JsonSerializable(typeof(List<GroupKeyDeviceContentRequest>))]
+    [JsonSerializable(typeof(UpsertGroupKeyRequest))]
+    [JsonSerializable(typeof(GroupKeyPayload))]
+    [JsonSerializable(typeof(GroupKeyCacheEntry))]
+    [JsonSerializable(typeof(List<GroupKeyCacheEntry>))]
+    [JsonSerializable(typeof(GroupEncryptedEnvelope))]
+    [JsonSerializable(typeof(GroupEncryptedMessagePayload))]
+    [JsonSerializable(typeof(GroupAttachmentMetadata))]
+    [JsonSerializable(typeof(WebSocketEnvelope))]
+    [JsonSerializable(typeof(Dictionary<string, string>))]
+    [JsonSerializable(typeof(UserPresenceChanged))]
+    [JsonSerializable(typeof(ReadReceipt))]
+    [JsonSerializable(typeof(MessageDeletedEnvelope))]
+    [JsonSerializable(typeof(TypingIndicator))]
+    [JsonSerializable(typeof(CallSignal))]
+    [JsonSerializable(typeof(string))]
+    [JsonSerializable(typeof(int))]
+    [JsonSerializable(typeof(long))]
+    [JsonSerializable(typeof(bool))]
+    internal sealed partial class AndroidJsonContext : JsonSerializerContext;
+}
