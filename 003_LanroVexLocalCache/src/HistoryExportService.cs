@@ -118,16 +118,16 @@ public sealed class HistoryExportService
             // Written after the attachment loop because its counts and byte sums are known only
             // then.
             var manifest = new HistoryArchiveManifest(
-                AppName: "lanrovex.history",
+                Format: "lanrovex.history",
                 Version: 1,
-                ExportedAt: exportedAt,
-                ExportingUserId: userId.ToString(),
+                CreatedAtUtc: exportedAt,
+                UserId: userId.ToString(),
                 IncludesAttachments: options.IncludeAttachments,
                 ConversationCount: snapshot.Conversations.Count,
                 MessageCount: snapshot.Messages.Count,
-                TotalAttachmentCount: totalAttachments,
+                AttachmentMetadataCount: totalAttachments,
                 AttachmentFileCount: attachmentEntries.Count,
-                MissingAttachmentCount: missingAttachments.Count,
+                MissingAttachmentFileCount: missingAttachments.Count,
                 AttachmentBytes: attachmentEntries.Sum(a => a.ExportedSize),
                 ThumbnailFileCount: thumbnailEntries.Count,
                 ThumbnailBytes: thumbnailEntries.Sum(t => t.ExportedSize));
