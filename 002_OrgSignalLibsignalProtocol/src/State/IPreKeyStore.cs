@@ -1,9 +1,5 @@
 using System;
 using Android.Runtime;
-using Android.Util;
-using Android.Graphics;
-using Android.Content;
-using Android.OS;
 using Java.Interop;
 using Java.Lang;
 

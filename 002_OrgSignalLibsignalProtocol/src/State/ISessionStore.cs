@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Android.Runtime;
-using Android.Util;
-using Android.Graphics;
-using Android.Content;
-using Android.OS;
 using Java.Interop;
 using Java.Lang;
 
