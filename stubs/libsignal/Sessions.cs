@@ -108,8 +108,9 @@ namespace org.signal.libsignal.protocol
                 throw new UntrustedIdentityException(remoteAddress.getName());
 
             var record = sessionStore.loadSession(remoteAddress);
-            var sessionId = SessionState.IdOf(ciphertext.getBaseKey());
-            var state = record.Find(sessionId);
+            // A prekey message comes from a session's initiator, so only a receiving state fits it (a
+            // device that writes to itself holds both).
+            var state = record.Find(SessionState.IdOf(ciphertext.getBaseKey())).FirstOrDefault(s => !s.Initiator);
             if (state is null)
             {
                 var ours = identityKeyStore.getIdentityKeyPair();
@@ -139,14 +140,19 @@ namespace org.signal.libsignal.protocol
         public byte[] decrypt(SignalMessage ciphertext)
         {
             var record = sessionStore.loadSession(remoteAddress);
-            var state = record.Find(ciphertext.SessionId) ?? throw new NoSessionException($"No session for {remoteAddress}");
-            if (!identityKeyStore.isTrustedIdentity(remoteAddress, state.RemoteIdentity, IdentityKeyStore.Direction.RECEIVING))
+            var states = record.Find(ciphertext.SessionId);
+            if (states.Count == 0) throw new NoSessionException($"No session for {remoteAddress}");
+            if (!identityKeyStore.isTrustedIdentity(remoteAddress, states[0].RemoteIdentity, IdentityKeyStore.Direction.RECEIVING))
                 throw new UntrustedIdentityException(remoteAddress.getName());
-            var plaintext = state.Open(ciphertext);
-            // The peer has answered: from now on plain SignalMessages go to it.
-            state.Pending = null;
-            sessionStore.storeSession(remoteAddress, record);
-            return plaintext;
+            foreach (var state in states)
+            {
+                if (!state.TryOpen(ciphertext, out var plaintext)) continue;
+                // The peer has answered: from now on plain SignalMessages go to it.
+                state.Pending = null;
+                sessionStore.storeSession(remoteAddress, record);
+                return plaintext;
+            }
+            throw new InvalidMessageException("The message failed authentication.");
         }
 
         public int getRemoteRegistrationId() => sessionStore.loadSession(remoteAddress).Current?.RemoteRegistrationId
@@ -161,6 +167,7 @@ namespace org.signal.libsignal.protocol
     internal sealed class SessionState
     {
         public byte[] SessionId { get; set; } = [];
+        public bool Initiator { get; set; }
         public byte[] SendChain { get; set; } = [];
         public byte[] ReceiveChain { get; set; } = [];
         public int SendCounter { get; set; }
@@ -181,6 +188,7 @@ namespace org.signal.libsignal.protocol
         public static SessionState Create(byte[] secret, bool initiator, ECPublicKey baseKey, IdentityKey local, IdentityKey remote, int remoteRegistrationId) => new()
         {
             SessionId = IdOf(baseKey),
+            Initiator = initiator,
             SendChain = initiator ? secret[..32] : secret[32..],
             ReceiveChain = initiator ? secret[32..] : secret[..32],
             LocalIdentityKey = local.serialize(),
@@ -203,6 +211,12 @@ namespace org.signal.libsignal.protocol
             aes.Encrypt(nonce, plaintext, body.AsSpan(0, plaintext.Length), body.AsSpan(plaintext.Length),
                 SignalMessage.AssociatedData(SessionId, counter, LocalIdentityKey, RemoteIdentityKey));
             return new SignalMessage(SessionId, counter, body);
+        }
+
+        public bool TryOpen(SignalMessage message, out byte[] plaintext)
+        {
+            try { plaintext = Open(message); return true; }
+            catch (InvalidMessageException) { plaintext = []; return false; }
         }
 
         public byte[] Open(SignalMessage message)
@@ -246,11 +260,11 @@ namespace org.signal.libsignal.protocol.state
 
         internal SessionState? Current => states.FirstOrDefault();
         internal bool HasCurrentState => states.Count > 0;
-        internal SessionState? Find(byte[] sessionId) => states.FirstOrDefault(s => s.SessionId.AsSpan().SequenceEqual(sessionId));
+        internal List<SessionState> Find(byte[] sessionId) => states.Where(s => s.SessionId.AsSpan().SequenceEqual(sessionId)).ToList();
 
         internal void Promote(SessionState state)
         {
-            states.RemoveAll(s => s.SessionId.AsSpan().SequenceEqual(state.SessionId));
+            states.RemoveAll(s => s.SessionId.AsSpan().SequenceEqual(state.SessionId) && s.Initiator == state.Initiator);
             states.Insert(0, state);
             if (states.Count > 5) states.RemoveRange(5, states.Count - 5);
         }

@@ -103,4 +103,15 @@ public class SessionTests
         var alice = new Device("alice", 100);
         Assert.ThrowsAny<Exception>(() => new SessionCipher(alice.Store, new SignalProtocolAddress("nobody", 1)).Encrypt(Text("x")));
     }
+
+    [Fact]
+    public void A_device_can_write_to_itself_through_its_own_bundle()
+    {
+        var alice = new Device("alice", 100);
+        alice.StartSessionWith(alice);
+        var cipher = new SessionCipher(alice.Store, alice.Address);
+
+        Assert.Equal("note to self", Decrypt(cipher, cipher.Encrypt(Text("note to self"))!));
+        Assert.Equal("again", Decrypt(cipher, cipher.Encrypt(Text("again"))!));
+    }
 }
