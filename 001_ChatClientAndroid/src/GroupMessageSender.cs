@@ -109,23 +109,23 @@ internal sealed class GroupMessageSender
         try
         {
             _cacheRepo.UpsertMessage(new CachedMessage(
-                ServerMessageId: messageId,
-                ConversationType: ConversationType.Group,
-                DestinationUserId: null,
-                GroupId: groupId,
-                SenderUserId: _myUserId,
-                SenderUserName: _myUserName,
-                Body: body,
-                IsMine: true,
-                Subject: null,
-                SenderDeviceId: _signal?.GetDeviceId() ?? 1,
-                SentAtUtc: sentAt,
-                StateUnknown: false,
-                DeliveredAtUtc: null,
-                Attachments: attachment == null ? null : [attachment],
-                IsEncryptedPayload: false,
-                Status: CachedMessageStatus.Sent,
-                ReplyTo: replyTo == null
+                serverMessageId: messageId,
+                conversationType: ConversationType.Group,
+                otherUserId: null,
+                groupId: groupId,
+                senderId: _myUserId,
+                senderNameSnapshot: _myUserName,
+                body: body,
+                isRead: true,
+                encryptionProtocol: null,
+                senderDeviceId: _signal?.GetDeviceId() ?? 1,
+                sentAt: sentAt,
+                isDeleted: false,
+                readAt: null,
+                attachments: attachment == null ? null : [attachment],
+                isEncrypted: false,
+                status: CachedMessageStatus.Sent,
+                replyTo: replyTo == null
                     ? null
                     : new CachedReplyPreview(replyTo.MessageId, replyTo.SenderName, replyTo.Text)));
         }
@@ -134,11 +134,3 @@ internal sealed class GroupMessageSender
         }
     }
 }
-
-internal sealed record GroupTextSendResult(SendMessageResponse Response, string EncryptedMessage);
-internal sealed record GroupAttachmentSendResult(
-    SendMessageResponse Response,
-    byte[] AttachmentBytes,
-    string FileName,
-    string? Caption,
-    string EncryptedMessage);

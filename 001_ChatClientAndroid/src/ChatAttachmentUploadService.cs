@@ -1,0 +1,28 @@
+using System.Net.Http.Headers;
+
+namespace ChatClientAndroid;
+
+/// <summary>Sends a message with one file as multipart/form-data to /api/messages/send-attachment.</summary>
+internal sealed class ChatAttachmentUploadService(ApiClient api, string serverUrl, int myUserId)
+{
+    /// <summary>
+    /// The form carries the given fields, the sending device and the file; what is uploaded is the
+    /// encrypted bytes, under the original file name and its content type.
+    /// </summary>
+    public Task<SendMessageResponse> SendAsync(
+        IEnumerable<KeyValuePair<string, string>> fields,
+        byte[] encryptedBytes,
+        byte[] originalBytes,
+        string fileName,
+        uint deviceId)
+    {
+        var form = new MultipartFormDataContent();
+        foreach (var (name, value) in fields)
+            form.Add(new StringContent(value), name);
+        form.Add(new StringContent(deviceId.ToString()), "senderDeviceId");
+        var file = new ByteArrayContent(encryptedBytes);
+        file.Headers.ContentType = new MediaTypeHeaderValue(ChatAttachmentMedia.GetContentType(fileName));
+        form.Add(file, "file", fileName);
+        return api.PostAsync<SendMessageResponse>(serverUrl, "/api/messages/send-attachment", form);
+    }
+}
