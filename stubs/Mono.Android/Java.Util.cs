@@ -56,9 +56,9 @@ namespace Android.App
     /// folder under the user's local data).</summary>
     public static class Application
     {
-        public static Content Context { get; } = new();
+        public static ApplicationContext Context { get; } = new();
 
-        public sealed class Content
+        public sealed class ApplicationContext
         {
             public Java.IO.File? FilesDir { get; } = new(Environment.GetEnvironmentVariable("ANDROID_FILES_DIR")
                 ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ChatClientAndroid", "files"));
