@@ -1,5 +1,6 @@
-// Stand-in for the Android runtime: the java.util, java.time and javax.crypto peers that the binding
-// names. Their Java-side objects are .NET values: a UUID is a Guid, an Instant a DateTimeOffset.
+// Stand-in for the Android runtime: the java.util, java.time, javax.crypto and kotlin peers that the
+// binding names (their Java-side objects are .NET values: a UUID is a Guid, an Instant a
+// DateTimeOffset), and the app's Application.Context with its FilesDir.
 using Android.Runtime;
 
 namespace Java.Util
