@@ -21,7 +21,6 @@ public sealed class RegisterAttribute : Attribute
     public string? Signature { get; set; }
     public string? Connector { get; set; }
     public bool DoNotGenerateAcw { get; set; }
-    public int ApiSince { get; set; }
 }
 
 public class XAPeerMembers : JniPeerMembers

@@ -5,16 +5,10 @@ namespace Java.Interop;
 public struct JniArgumentValue
 {
     internal readonly long Value;
-    internal readonly double Real;
 
     public JniArgumentValue(bool value) => Value = value ? 1 : 0;
-    public JniArgumentValue(sbyte value) => Value = value;
-    public JniArgumentValue(char value) => Value = value;
-    public JniArgumentValue(short value) => Value = value;
     public JniArgumentValue(int value) => Value = value;
     public JniArgumentValue(long value) => Value = value;
-    public JniArgumentValue(float value) => Real = value;
-    public JniArgumentValue(double value) => Real = value;
     public JniArgumentValue(IntPtr value) => Value = value.ToInt64();
 }
 

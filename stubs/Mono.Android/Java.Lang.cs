@@ -101,8 +101,6 @@ public abstract class Enum : Object
 [Register("java/lang/Integer", DoNotGenerateAcw = true)]
 public sealed class Integer : Object
 {
-    public Integer(int value) : base(JavaVm.NewHandle(value), JniHandleOwnership.TransferLocalRef) { }
-
     internal Integer(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
     public int IntValue() => (int)JavaVm.Get(Handle)!;

@@ -11,8 +11,6 @@ namespace Java.Util
         internal UUID(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
 
         public static UUID RandomUUID() => new(Java.Interop.JavaVm.NewHandle(Guid.NewGuid()), JniHandleOwnership.TransferLocalRef);
-
-        public static UUID FromString(string name) => new(Java.Interop.JavaVm.NewHandle(Guid.Parse(name)), JniHandleOwnership.TransferLocalRef);
     }
 }
 

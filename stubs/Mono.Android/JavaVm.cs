@@ -127,13 +127,8 @@ internal static class JavaVm
             values[i] = kinds[i] switch
             {
                 'Z' => args[i].Value != 0,
-                'B' => (sbyte)args[i].Value,
-                'C' => (char)args[i].Value,
-                'S' => (short)args[i].Value,
                 'I' => (int)args[i].Value,
                 'J' => args[i].Value,
-                'F' => (float)args[i].Real,
-                'D' => args[i].Real,
                 _ => Get(new IntPtr(args[i].Value)),
             };
         }

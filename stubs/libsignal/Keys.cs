@@ -45,7 +45,6 @@ namespace org.signal.libsignal.protocol
 
         public IdentityKey(ecc.ECPublicKey publicKey) => this.publicKey = publicKey;
         public IdentityKey(byte[] bytes) : this(new ecc.ECPublicKey(bytes)) { }
-        public IdentityKey(byte[] bytes, int offset) : this(new ecc.ECPublicKey(bytes, offset)) { }
 
         private readonly ecc.ECPublicKey publicKey;
         public ecc.ECPublicKey getPublicKey() => publicKey;
@@ -110,13 +109,11 @@ namespace org.signal.libsignal.protocol.ecc
     {
         private readonly byte[] point;
 
-        public ECPublicKey(byte[] serialized) : this(serialized, 0) { }
-
-        public ECPublicKey(byte[] serialized, int offset)
+        public ECPublicKey(byte[] serialized)
         {
-            if (serialized.Length - offset != 65 || serialized[offset] != Curve.DjbType)
+            if (serialized.Length != 65 || serialized[0] != Curve.DjbType)
                 throw new InvalidKeyException("Bad public key.");
-            point = serialized[(offset + 1)..];
+            point = serialized[1..];
             try { using var check = ECDiffieHellman.Create(Parameters); }
             catch (CryptographicException) { throw new InvalidKeyException("The point is not on the curve."); }
         }
@@ -128,7 +125,6 @@ namespace org.signal.libsignal.protocol.ecc
         public static ECPublicKey fromPublicKeyBytes(byte[] bytes) => new([Curve.DjbType, .. bytes]);
         public byte[] serialize() => [Curve.DjbType, .. point];
         public byte[] getPublicKeyBytes() => (byte[])point.Clone();
-        public int getType() => Curve.DjbType;
 
         public bool verifySignature(byte[] message, byte[] signature)
         {
@@ -185,9 +181,6 @@ namespace org.signal.libsignal.protocol.ecc
 
         public ECPublicKey getPublicKey() => publicKey;
         public ECPrivateKey getPrivateKey() => privateKey;
-        public ECPublicKey component1() => publicKey;
-        public ECPrivateKey component2() => privateKey;
-        public ECKeyPair copy(ECPublicKey publicKey, ECPrivateKey privateKey) => new(publicKey, privateKey);
     }
 }
 
@@ -203,8 +196,6 @@ namespace org.signal.libsignal.protocol.kem
         private KEMKeyType(string name, int type) { this.name = name; this.type = type; }
 
         public int getType() => type;
-        public static KEMKeyType[] values() => [KYBER_1024];
-        public static KEMKeyType valueOf(string name) => values().FirstOrDefault(v => v.name == name) ?? throw new ArgumentException(name);
         public override string ToString() => name;
     }
 

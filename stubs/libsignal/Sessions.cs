@@ -20,19 +20,14 @@ namespace org.signal.libsignal.protocol
         private readonly IdentityKeyStore identityKeyStore;
         private readonly SignalProtocolAddress remoteAddress;
 
-        public SessionBuilder(SignalProtocolStore store, SignalProtocolAddress remoteAddress) : this(store, store, store, store, remoteAddress) { }
-
-        public SessionBuilder(SessionStore sessionStore, PreKeyStore preKeyStore, SignedPreKeyStore signedPreKeyStore,
-            IdentityKeyStore identityKeyStore, SignalProtocolAddress remoteAddress)
+        public SessionBuilder(SignalProtocolStore store, SignalProtocolAddress remoteAddress)
         {
-            this.sessionStore = sessionStore;
-            this.identityKeyStore = identityKeyStore;
+            sessionStore = store;
+            identityKeyStore = store;
             this.remoteAddress = remoteAddress;
         }
 
-        public void process(PreKeyBundle bundle, UsePqRatchet usePqRatchet) => process(bundle, DateTimeOffset.UtcNow, usePqRatchet);
-
-        public void process(PreKeyBundle bundle, DateTimeOffset now, UsePqRatchet usePqRatchet)
+        public void process(PreKeyBundle bundle, UsePqRatchet usePqRatchet)
         {
             var theirIdentity = bundle.getIdentityKey();
             if (!identityKeyStore.isTrustedIdentity(remoteAddress, theirIdentity, IdentityKeyStore.Direction.SENDING))
@@ -72,22 +67,13 @@ namespace org.signal.libsignal.protocol
         private readonly IdentityKeyStore identityKeyStore;
         private readonly SignalProtocolAddress remoteAddress;
 
-        public SessionCipher(SignalProtocolStore store, SignalProtocolAddress remoteAddress) : this(store, store, store, store, store, remoteAddress) { }
-
-        public SessionCipher(SessionStore sessionStore, PreKeyStore preKeyStore, SignedPreKeyStore signedPreKeyStore,
-            KyberPreKeyStore kyberPreKeyStore, IdentityKeyStore identityKeyStore, SignalProtocolAddress remoteAddress)
+        public SessionCipher(SignalProtocolStore store, SignalProtocolAddress remoteAddress)
         {
-            this.sessionStore = sessionStore;
-            this.preKeyStore = preKeyStore;
-            this.signedPreKeyStore = signedPreKeyStore;
-            this.kyberPreKeyStore = kyberPreKeyStore;
-            this.identityKeyStore = identityKeyStore;
+            (sessionStore, preKeyStore, signedPreKeyStore, kyberPreKeyStore, identityKeyStore) = (store, store, store, store, store);
             this.remoteAddress = remoteAddress;
         }
 
-        public CiphertextMessage encrypt(byte[] paddedMessage) => encrypt(paddedMessage, DateTimeOffset.UtcNow);
-
-        public CiphertextMessage encrypt(byte[] paddedMessage, DateTimeOffset now)
+        public CiphertextMessage encrypt(byte[] paddedMessage)
         {
             var record = sessionStore.loadSession(remoteAddress);
             var state = record.Current ?? throw new NoSessionException($"No session for {remoteAddress}");
@@ -157,9 +143,6 @@ namespace org.signal.libsignal.protocol
 
         public int getRemoteRegistrationId() => sessionStore.loadSession(remoteAddress).Current?.RemoteRegistrationId
             ?? throw new NoSessionException($"No session for {remoteAddress}");
-
-        public int getSessionVersion() => sessionStore.loadSession(remoteAddress).Current is null
-            ? throw new NoSessionException($"No session for {remoteAddress}") : CiphertextMessage.CURRENT_VERSION;
     }
 
     internal sealed record PendingPreKey(int RegistrationId, int PreKeyId, int SignedPreKeyId, int KyberPreKeyId, byte[] KyberCiphertext, byte[] BaseKey);
@@ -326,7 +309,6 @@ namespace org.signal.libsignal.protocol.message
 
         public int getCounter() => counter;
         public byte[] getBody() => (byte[])body.Clone();
-        public int getMessageVersion() => CiphertextMessage.CURRENT_VERSION;
         public int getType() => CiphertextMessage.WHISPER_TYPE;
         public byte[] serialize() => Fields.Write([CiphertextMessage.CURRENT_VERSION], SessionId, Fields.Int(counter), body);
     }
@@ -366,7 +348,6 @@ namespace org.signal.libsignal.protocol.message
         public ECPublicKey getBaseKey() => baseKey;
         public IdentityKey getIdentityKey() => identityKey;
         public SignalMessage getWhisperMessage() => message;
-        public int getMessageVersion() => CiphertextMessage.CURRENT_VERSION;
         public int getType() => CiphertextMessage.PREKEY_TYPE;
         public byte[] serialize() => Fields.Write([CiphertextMessage.CURRENT_VERSION], Fields.Int(registrationId), Fields.Int(PreKeyId),
             Fields.Int(signedPreKeyId), Fields.Int(KyberPreKeyId), KyberCiphertext, baseKey.serialize(), identityKey.serialize(), message.serialize());

@@ -15,8 +15,6 @@ namespace org.signal.libsignal.protocol
         public static readonly UsePqRatchet NO = new("NO");
         private readonly string name;
         private UsePqRatchet(string name) => this.name = name;
-        public static UsePqRatchet[] values() => [YES, NO];
-        public static UsePqRatchet valueOf(string name) => values().FirstOrDefault(v => v.name == name) ?? throw new ArgumentException(name);
         public override string ToString() => name;
     }
 
@@ -30,7 +28,6 @@ namespace org.signal.libsignal.protocol
 
         public string getName() => name;
         public int getDeviceId() => deviceId;
-        public ServiceId getServiceId() => ServiceId.parseFromString(name);
         public override string ToString() => $"{name}.{deviceId}";
         public override bool Equals(object? obj) => obj is SignalProtocolAddress other && other.name == name && other.deviceId == deviceId;
         public override int GetHashCode() => HashCode.Combine(name, deviceId);
@@ -47,8 +44,7 @@ namespace org.signal.libsignal.protocol
             internal readonly byte Byte;
             internal readonly string Prefix;
             private Kind(string name, byte b, string prefix) { this.name = name; Byte = b; Prefix = prefix; }
-            public static Kind[] values() => [ACI, PNI];
-            public static Kind valueOf(string name) => values().FirstOrDefault(v => v.name == name) ?? throw new ArgumentException(name);
+            internal static Kind[] All => [ACI, PNI];
             public override string ToString() => name;
         }
 
@@ -77,19 +73,15 @@ namespace org.signal.libsignal.protocol
         };
 
         public static ServiceId parseFromFixedWidthBinary(byte[] bytes) =>
-            bytes.Length == 17 && Kind.values().FirstOrDefault(k => k.Byte == bytes[0]) is { } kind
+            bytes.Length == 17 && Kind.All.FirstOrDefault(k => k.Byte == bytes[0]) is { } kind
                 ? Of(kind, new Guid(bytes.AsSpan(1), bigEndian: true))
                 : throw new InvalidServiceIdException("Not a fixed-width service id.");
-
-        public static byte[] toConcatenatedFixedWidthBinary(ICollection<ServiceId> serviceIds) =>
-            serviceIds.SelectMany(id => id.toServiceIdFixedWidthBinary()).ToArray();
 
         public Kind getKind() => kind;
         public Guid getRawUUID() => uuid;
         public string toServiceIdString() => kind.Prefix + uuid.ToString("D");
         public byte[] toServiceIdFixedWidthBinary() => [kind.Byte, .. uuid.ToByteArray(bigEndian: true)];
         public byte[] toServiceIdBinary() => kind == Kind.ACI ? uuid.ToByteArray(bigEndian: true) : toServiceIdFixedWidthBinary();
-        public string toLogString() => $"<{kind}:{uuid}>";
         public int compareTo(ServiceId other) => CompareTo(other);
         public int CompareTo(ServiceId? other) => Math.Sign(((ReadOnlySpan<byte>)toServiceIdFixedWidthBinary()).SequenceCompareTo(other!.toServiceIdFixedWidthBinary()));
         public override string ToString() => toServiceIdString();
@@ -125,8 +117,6 @@ namespace org.signal.libsignal.protocol.state
             public static readonly Direction RECEIVING = new("RECEIVING");
             private readonly string name;
             private Direction(string name) => this.name = name;
-            public static Direction[] values() => [SENDING, RECEIVING];
-            public static Direction valueOf(string name) => values().FirstOrDefault(v => v.name == name) ?? throw new ArgumentException(name);
             public override string ToString() => name;
         }
 
@@ -136,8 +126,6 @@ namespace org.signal.libsignal.protocol.state
             public static readonly IdentityChange REPLACED_EXISTING = new("REPLACED_EXISTING");
             private readonly string name;
             private IdentityChange(string name) => this.name = name;
-            public static IdentityChange[] values() => [NEW_OR_UNCHANGED, REPLACED_EXISTING];
-            public static IdentityChange valueOf(string name) => values().FirstOrDefault(v => v.name == name) ?? throw new ArgumentException(name);
             public override string ToString() => name;
         }
 
