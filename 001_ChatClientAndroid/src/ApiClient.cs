@@ -9,9 +9,9 @@ namespace ChatClientAndroid;
 /// JSON over HTTP to the chat server through AndroidJsonContext, with the bearer token once signed in.
 /// A failed call throws InvalidOperationException carrying the server's error text.
 /// </summary>
-internal sealed class ApiClient(HttpClient http)
+internal sealed class ApiClient
 {
-    public ApiClient() : this(new HttpClient()) { }
+    private readonly HttpClient _http = new();
 
     public string? Token { get; set; }
 
@@ -34,7 +34,7 @@ internal sealed class ApiClient(HttpClient http)
     {
         if (Token is not null)
             request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", Token);
-        var response = await http.SendAsync(request);
+        var response = await _http.SendAsync(request);
         if (response.IsSuccessStatusCode)
             return response;
         var error = await response.Content.ReadAsStringAsync();

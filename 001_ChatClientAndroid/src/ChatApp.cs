@@ -65,7 +65,7 @@ internal sealed class ChatApp : IDisposable
             var payload = encrypted ? await Crypto.TryDecryptMessageAsync(group.GroupId, message.MessageContent) : null;
             var text = encrypted ? payload?.Text : message.MessageContent;
             var attachments = new List<CachedAttachment>();
-            foreach (var item in message.Attachments)
+            foreach (var item in message.Attachments ?? [])
             {
                 var bytes = await Api.GetBytesAsync(ServerUrl, $"/api/attachments/{item.AttachmentId}");
                 var plain = encrypted ? await Crypto.TryDecryptAttachmentAsync(group.GroupId, message.MessageContent, bytes) : bytes;
@@ -80,9 +80,21 @@ internal sealed class ChatApp : IDisposable
             }
 
             var readable = !encrypted || payload != null;
-            Cache.UpsertMessage(new CachedMessage(message.MessageId, ConversationType.Group, null, group.GroupId, message.SenderId,
-                message.SenderName, text!, !readable, readable ? null : message.EncryptionProtocol, message.SenderDeviceId, message.SentAt,
-                message.IsRead, message.ReadAt, attachments.Count == 0 ? null : attachments,
+            Cache.UpsertMessage(new CachedMessage(
+                serverMessageId: message.MessageId,
+                conversationType: ConversationType.Group,
+                otherUserId: null,
+                groupId: group.GroupId,
+                senderId: message.SenderId,
+                senderNameSnapshot: message.SenderName,
+                body: text!,
+                isEncrypted: !readable,
+                encryptionProtocol: readable ? null : message.EncryptionProtocol,
+                senderDeviceId: message.SenderDeviceId,
+                sentAt: message.SentAt,
+                isRead: message.IsRead,
+                readAt: message.ReadAt,
+                attachments: attachments.Count == 0 ? null : attachments,
                 replyTo: payload?.ReplyTo is { } reply ? new CachedReplyPreview(reply.MessageId, reply.SenderName, reply.Text) : null));
             lines.Add(!readable ? $"{message.SenderName}: [cannot decrypt]"
                 : $"{message.SenderName}: {string.Join(" ", attachments.Select(a => $"[{a.FileName}]").Append(text ?? "")).Trim()}");

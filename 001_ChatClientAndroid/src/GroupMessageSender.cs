@@ -45,7 +45,7 @@ internal sealed class GroupMessageSender
             true,
             _signal?.GetDeviceId() ?? 1));
         // Only messages with a server id are cached. The cache holds the plaintext, so
-        // IsEncryptedPayload is false.
+        // isEncrypted is false.
         if (response.MessageId > 0)
             CacheSentMessage(group.GroupId, response.MessageId, text, response.SentAt, null, replyTo);
         return new GroupTextSendResult(response, encryptedMessage);

@@ -10,11 +10,11 @@ public sealed record RefreshSessionRequest(string RefreshToken);
 
 public sealed record RefreshSessionResponse(string AccessToken, string RefreshToken);
 
-public sealed record RegisterPushDeviceRequest(string Token, string Platform, string DeviceName);
+public sealed record RegisterPushDeviceRequest(string Token, string Platform, string? DeviceName);
 
 public sealed record GroupItem(int GroupId, string Name);
 
-public sealed record GroupMemberItem(int UserId, string UserName);
+public sealed record GroupMemberItem(int UserId);
 
 public sealed record OutgoingGroupInvitationItem(
     int InvitationId,
@@ -32,16 +32,16 @@ public sealed record MessageItem(
     int MessageId,
     int? SenderId,
     int? RecipientId,
-    string SenderName,
+    string? SenderName,
     string MessageContent,
     bool IsEncrypted,
-    string EncryptionProtocol,
+    string? EncryptionProtocol,
     long SenderDeviceId,
     DateTime? SentAt,
-    List<MessageAttachmentItem> Attachments,
+    List<MessageAttachmentItem>? Attachments,
     bool? IsRead,
     DateTime? ReadAt,
-    bool ContentAvailable);
+    bool ContentAvailable = true);
 
 public sealed record ReplyPreview(int MessageId, string? SenderName, string? Text);
 
@@ -65,7 +65,7 @@ public sealed record PublishSignalPreKeyPayload(
 /// <summary>One recipient device's Signal-encrypted copy: a SignalCipherEnvelope as JSON.</summary>
 public sealed record DeviceEncryptedContent(uint DeviceId, string Content);
 
-public sealed record GroupKeyResponse(int KeyVersion, int SenderUserId, long SenderDeviceId, string Content);
+public sealed record GroupKeyResponse(int SenderUserId, long SenderDeviceId, string Content);
 
 public sealed record GroupKeyDeviceContentRequest(int UserId, uint DeviceId, string Content);
 

@@ -24,7 +24,6 @@ internal sealed class SignalE2eeService
     private readonly ApiClient _api;
     private readonly string _serverUrl;
     private readonly string _storePath;
-    private readonly object _gate = new();
     private SignalStore _saved = null!;
     private InMemorySignalProtocolStore _store = null!;
 
@@ -40,21 +39,18 @@ internal sealed class SignalE2eeService
     /// <summary>Loads this device's keys, or makes them on first start, and publishes its bundle.</summary>
     public async Task InitializeAsync()
     {
-        lock (_gate)
-        {
-            _saved = File.Exists(_storePath)
-                ? JsonSerializer.Deserialize(File.ReadAllText(_storePath), SignalJsonContext.Default.SignalStore)!
-                : CreateKeys();
-            _store = new InMemorySignalProtocolStore(new IdentityKeyPair(Bytes(_saved.IdentityKeyPair)), (int)_saved.RegistrationId);
-            _store.StorePreKey(PreKeyId, new PreKeyRecord(Bytes(_saved.PreKey)));
-            _store.StoreSignedPreKey(SignedPreKeyId, new SignedPreKeyRecord(Bytes(_saved.SignedPreKey)));
-            _store.StoreKyberPreKey(KyberPreKeyId, new KyberPreKeyRecord(Bytes(_saved.KyberPreKey)));
-            foreach (var (address, identity) in _saved.Identities)
-                _store.SaveIdentity(Address(address), new IdentityKey(Bytes(identity)));
-            foreach (var (address, session) in _saved.Sessions)
-                _store.StoreSession(Address(address), new SessionRecord(Bytes(session)));
-            Save();
-        }
+        _saved = File.Exists(_storePath)
+            ? JsonSerializer.Deserialize(File.ReadAllText(_storePath), SignalJsonContext.Default.SignalStore)!
+            : CreateKeys();
+        _store = new InMemorySignalProtocolStore(new IdentityKeyPair(Bytes(_saved.IdentityKeyPair)), (int)_saved.RegistrationId);
+        _store.StorePreKey(PreKeyId, new PreKeyRecord(Bytes(_saved.PreKey)));
+        _store.StoreSignedPreKey(SignedPreKeyId, new SignedPreKeyRecord(Bytes(_saved.SignedPreKey)));
+        _store.StoreKyberPreKey(KyberPreKeyId, new KyberPreKeyRecord(Bytes(_saved.KyberPreKey)));
+        foreach (var (address, identity) in _saved.Identities)
+            _store.SaveIdentity(Address(address), new IdentityKey(Bytes(identity)));
+        foreach (var (address, session) in _saved.Sessions)
+            _store.StoreSession(Address(address), new SessionRecord(Bytes(session)));
+        Save();
 
         var signed = new SignedPreKeyRecord(Bytes(_saved.SignedPreKey));
         var kyber = new KyberPreKeyRecord(Bytes(_saved.KyberPreKey));
@@ -81,27 +77,24 @@ internal sealed class SignalE2eeService
     public List<DeviceEncryptedContent> EncryptMulti(string myUserId, int recipientUserId, List<SignalPreKeyBundleResponse> bundles, string plaintext)
     {
         var contents = new List<DeviceEncryptedContent>();
-        lock (_gate)
+        foreach (var bundle in bundles)
         {
-            foreach (var bundle in bundles)
+            var address = new SignalProtocolAddress(recipientUserId.ToString(), (int)bundle.DeviceId);
+            try
             {
-                var address = new SignalProtocolAddress(recipientUserId.ToString(), (int)bundle.DeviceId);
-                try
-                {
-                    if (!_store.ContainsSession(address))
-                        new SessionBuilder(_store, address).Process(ToPreKeyBundle(bundle), UsePqRatchet.Yes);
-                    var message = new SessionCipher(_store, address).Encrypt(Encoding.UTF8.GetBytes(plaintext))!;
-                    contents.Add(new DeviceEncryptedContent(bundle.DeviceId, JsonSerializer.Serialize(
-                        new SignalCipherEnvelope(message.Type, Base64(message.Serialize())), SignalJsonContext.Default.SignalCipherEnvelope)));
-                }
-                catch (Exception)
-                {
-                    continue;
-                }
-                Remember(address);
+                if (!_store.ContainsSession(address))
+                    new SessionBuilder(_store, address).Process(ToPreKeyBundle(bundle), UsePqRatchet.Yes);
+                var message = new SessionCipher(_store, address).Encrypt(Encoding.UTF8.GetBytes(plaintext))!;
+                contents.Add(new DeviceEncryptedContent(bundle.DeviceId, JsonSerializer.Serialize(
+                    new SignalCipherEnvelope(message.Type, Base64(message.Serialize())), SignalJsonContext.Default.SignalCipherEnvelope)));
             }
-            Save();
+            catch (Exception)
+            {
+                continue;
+            }
+            Remember(address);
         }
+        Save();
         return contents;
     }
 
@@ -111,21 +104,18 @@ internal sealed class SignalE2eeService
     /// </summary>
     public string Decrypt(string myUserId, int senderUserId, string content, int senderDeviceId, SignalPreKeyBundleResponse? senderBundle)
     {
-        lock (_gate)
-        {
-            var address = new SignalProtocolAddress(senderUserId.ToString(), senderDeviceId);
-            if (senderBundle != null)
-                _store.SaveIdentity(address, new IdentityKey(Bytes(senderBundle.IdentityKey)));
-            var envelope = JsonSerializer.Deserialize(content, SignalJsonContext.Default.SignalCipherEnvelope)
-                ?? throw new InvalidOperationException("Empty Signal message.");
-            var cipher = new SessionCipher(_store, address);
-            var plaintext = envelope.Type == 3
-                ? cipher.Decrypt(new PreKeySignalMessage(Bytes(envelope.Body)), UsePqRatchet.Yes)
-                : cipher.Decrypt(new SignalMessage(Bytes(envelope.Body)));
-            Remember(address);
-            Save();
-            return Encoding.UTF8.GetString(plaintext);
-        }
+        var address = new SignalProtocolAddress(senderUserId.ToString(), senderDeviceId);
+        if (senderBundle != null)
+            _store.SaveIdentity(address, new IdentityKey(Bytes(senderBundle.IdentityKey)));
+        var envelope = JsonSerializer.Deserialize(content, SignalJsonContext.Default.SignalCipherEnvelope)
+            ?? throw new InvalidOperationException("Empty Signal message.");
+        var cipher = new SessionCipher(_store, address);
+        var plaintext = envelope.Type == 3
+            ? cipher.Decrypt(new PreKeySignalMessage(Bytes(envelope.Body)), UsePqRatchet.Yes)
+            : cipher.Decrypt(new SignalMessage(Bytes(envelope.Body)));
+        Remember(address);
+        Save();
+        return Encoding.UTF8.GetString(plaintext);
     }
 
     private SignalStore CreateKeys()

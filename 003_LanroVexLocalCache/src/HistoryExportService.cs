@@ -22,7 +22,7 @@ public sealed class HistoryExportService
         var snapshot = repository.GetExportSnapshot();
         var exportedAt = DateTime.UtcNow;
         // Counts every attachment reference, including repeats and ids of zero or less. It can
-        // therefore exceed AttachmentFileCount plus MissingAttachmentCount: three messages sharing
+        // therefore exceed AttachmentFileCount plus MissingAttachmentFileCount: three messages sharing
         // one id add 3 here but at most 1 file.
         var totalAttachments = snapshot.Messages.Sum(m => m.Attachments?.Count ?? 0);
 

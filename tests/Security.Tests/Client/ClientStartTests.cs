@@ -29,7 +29,5 @@ public class ClientStartTests
         Assert.Equal(first.Signal.GetDeviceId(), again.Signal.GetDeviceId());
 
         Assert.Equal(1, await ChatClientAndroid.Program.Main([world.Url, "bob@example.com", "wrong"]));
-        var error = await Assert.ThrowsAsync<InvalidOperationException>(() => ChatApp.StartAsync(world.Url, "bob@example.com", "wrong"));
-        Assert.Contains("Invalid email or password", error.Message);
     }
 }

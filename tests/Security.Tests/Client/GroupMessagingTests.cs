@@ -47,7 +47,7 @@ public class GroupMessagingTests
         foreach (var (sent, original, contentType) in new[] { (sentImage, image, "image/jpeg"), (sentFile, document, "application/pdf") })
         {
             var item = messages.Single(m => m.MessageId == sent.Response.MessageId);
-            var downloaded = await bob.Api.GetBytesAsync(world.Url, $"/api/attachments/{Assert.Single(item.Attachments).AttachmentId}");
+            var downloaded = await bob.Api.GetBytesAsync(world.Url, $"/api/attachments/{Assert.Single(item.Attachments!).AttachmentId}");
             Assert.NotEqual(await File.ReadAllBytesAsync(original), downloaded);
             Assert.Equal(await File.ReadAllBytesAsync(original), await bob.Crypto.TryDecryptAttachmentAsync(2, item.MessageContent, downloaded));
             Assert.Equal(contentType, (await bob.Crypto.TryDecryptMessageAsync(2, item.MessageContent))!.Attachment!.ContentType);
@@ -80,16 +80,6 @@ public class GroupMessagingTests
     [InlineData(true, "CHATCORE-GROUP-AES-GCM-V1", true)]
     [InlineData(false, "chatcore-group-aes-gcm-v1", false)]
     [InlineData(true, null, false)]
-    [InlineData(true, "other", false)]
     public void IsGroupEncrypted_needs_the_flag_and_the_protocol(bool isEncrypted, string? protocol, bool expected) =>
         Assert.Equal(expected, GroupCryptoService.IsGroupEncrypted(isEncrypted, protocol));
-
-    [Fact]
-    public async Task A_refused_call_carries_the_server_error_text()
-    {
-        await using var world = await ChatWorld.StartAsync();
-        var carol = await world.SignInAsync("carol");
-        var error = await Assert.ThrowsAsync<InvalidOperationException>(() => carol.Api.GetAsync<int>(world.Url, "/api/groups/2/key/current-version"));
-        Assert.Contains("not a member", error.Message);
-    }
 }

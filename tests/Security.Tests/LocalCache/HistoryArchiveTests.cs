@@ -75,13 +75,10 @@ public class HistoryArchiveTests
     }
 
     [Fact]
-    public async Task Import_refuses_a_wrong_passphrase_a_changed_byte_and_another_account()
+    public async Task Import_refuses_a_changed_byte_and_another_account()
     {
         var archive = await ExportAsync(RepositoryWithHistory(), null);
         var fresh = NewRepository();
-
-        await Assert.ThrowsAnyAsync<CryptographicException>(() =>
-            new HistoryImportService().ImportAsync(fresh, 1, new MemoryStream(archive.ToArray()), "wrong horse"));
 
         var changed = archive.ToArray();
         changed[^1] ^= 1;

@@ -176,6 +176,75 @@ namespace Org.Signal.Libsignal.Internal {
 			/// </summary>
 			[Register ("unsafeNativeHandleWithoutGuard", "()J", "GetUnsafeNativeHandleWithoutGuardHandler:Org.Signal.Libsignal.Internal.NativeHandleGuard/IOwnerInvoker, ChatClientAndroid.LibSignalBindings")]
 			long UnsafeNativeHandleWithoutGuard ();
+		}
+
+		[global::Android.Runtime.Register ("org/signal/libsignal/internal/NativeHandleGuard$Owner", DoNotGenerateAcw=true)]
+		internal partial class IOwnerInvoker : global::Java.Lang.Object, IOwner {
+			/// <summary>
+			/// Used to call into Java objects implementing Owner that have no managed class of
+			/// their own.
+			/// </summary>
+			static readonly JniPeerMembers _members_org_signal_libsignal_internal_NativeHandleGuard_Owner = new XAPeerMembers ("org/signal/libsignal/internal/NativeHandleGuard$Owner", typeof (IOwnerInvoker));
+
+			static IntPtr java_class_ref {
+				get {
+					return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.JniPeerType.PeerReference.Handle;
+				}
+			}
+
+			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner; }
+			}
+
+			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+			protected override IntPtr ThresholdClass {
+				get { return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.JniPeerType.PeerReference.Handle; }
+			}
+
+			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+			protected override global::System.Type ThresholdType {
+				get { return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.ManagedPeerType; }
+			}
+
+			/// <summary>
+			/// Wraps an existing Java Owner. The transfer argument decides whether this wrapper
+			/// takes over the given reference.
+			/// </summary>
+			public IOwnerInvoker (nint handle, global::Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
+			{
+			}
+
+			static Delegate? cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J;
+#pragma warning disable 0169
+			static Delegate GetUnsafeNativeHandleWithoutGuardHandler ()
+			{
+				if (cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J == null)
+					cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J = JNINativeWrapper.CreateDelegate ((_JniMarshal_PP_J) n_UnsafeNativeHandleWithoutGuard);
+				return cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J;
+			}
+
+			/// <summary>
+			/// Reached from Java when a managed implementation of Owner is asked for its raw
+			/// handle.
+			/// </summary>
+			static long n_UnsafeNativeHandleWithoutGuard (nint jnienv, nint native__this)
+			{
+				global::Org.Signal.Libsignal.Internal.NativeHandleGuard.IOwner __this = global::Java.Lang.Object.GetObject<global::Org.Signal.Libsignal.Internal.NativeHandleGuard.IOwner> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
+				return __this.UnsafeNativeHandleWithoutGuard ();
+			}
+#pragma warning restore 0169
+
+			public unsafe long UnsafeNativeHandleWithoutGuard ()
+			{
+				// Abstract invocation dispatches to whatever class the Java object really is.
+				return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.InstanceMethods.InvokeAbstractInt64Method ("unsafeNativeHandleWithoutGuard.()J", this, null);
+			}
+
+		}
+
+		public partial interface IOwner : global::Android.Runtime.IJavaObject, global::System.IDisposable, global::Java.Interop.IJavaPeerable
+		{
 
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.signal.libsignal.internal']/class[@name='NativeHandleGuard']/interface[@name='NativeHandleGuard.Owner']/method[@name='guard' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("guard", "()Lorg/signal/libsignal/internal/NativeHandleGuard;", "GetGuardHandler:Org.Signal.Libsignal.Internal.NativeHandleGuard/IOwner, ChatClientAndroid.LibSignalBindings")]
@@ -337,72 +406,6 @@ namespace Org.Signal.Libsignal.Internal {
 			}
 
 		}
-
-		[global::Android.Runtime.Register ("org/signal/libsignal/internal/NativeHandleGuard$Owner", DoNotGenerateAcw=true)]
-		internal partial class IOwnerInvoker : global::Java.Lang.Object, IOwner {
-			/// <summary>
-			/// Used to call into Java objects implementing Owner that have no managed class of
-			/// their own.
-			/// </summary>
-			static readonly JniPeerMembers _members_org_signal_libsignal_internal_NativeHandleGuard_Owner = new XAPeerMembers ("org/signal/libsignal/internal/NativeHandleGuard$Owner", typeof (IOwnerInvoker));
-
-			static IntPtr java_class_ref {
-				get {
-					return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.JniPeerType.PeerReference.Handle;
-				}
-			}
-
-			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
-			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				get { return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner; }
-			}
-
-			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
-			protected override IntPtr ThresholdClass {
-				get { return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.JniPeerType.PeerReference.Handle; }
-			}
-
-			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
-			protected override global::System.Type ThresholdType {
-				get { return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.ManagedPeerType; }
-			}
-
-			/// <summary>
-			/// Wraps an existing Java Owner. The transfer argument decides whether this wrapper
-			/// takes over the given reference.
-			/// </summary>
-			public IOwnerInvoker (nint handle, global::Android.Runtime.JniHandleOwnership transfer) : base (handle, transfer)
-			{
-			}
-
-			static Delegate? cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J;
-#pragma warning disable 0169
-			static Delegate GetUnsafeNativeHandleWithoutGuardHandler ()
-			{
-				if (cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J == null)
-					cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J = JNINativeWrapper.CreateDelegate ((_JniMarshal_PP_J) n_UnsafeNativeHandleWithoutGuard);
-				return cb_unsafeNativeHandleWithoutGuard_UnsafeNativeHandleWithoutGuard_J;
-			}
-
-			/// <summary>
-			/// Reached from Java when a managed implementation of Owner is asked for its raw
-			/// handle.
-			/// </summary>
-			static long n_UnsafeNativeHandleWithoutGuard (nint jnienv, nint native__this)
-			{
-				global::Org.Signal.Libsignal.Internal.NativeHandleGuard.IOwner __this = global::Java.Lang.Object.GetObject<global::Org.Signal.Libsignal.Internal.NativeHandleGuard.IOwner> (jnienv, native__this, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)!;
-				return __this.UnsafeNativeHandleWithoutGuard ();
-			}
-#pragma warning restore 0169
-
-			public unsafe long UnsafeNativeHandleWithoutGuard ()
-			{
-				// Abstract invocation dispatches to whatever class the Java object really is.
-				return _members_org_signal_libsignal_internal_NativeHandleGuard_Owner.InstanceMethods.InvokeAbstractInt64Method ("unsafeNativeHandleWithoutGuard.()J", this, null);
-			}
-
-		}
-
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='org.signal.libsignal.internal']/class[@name='NativeHandleGuard.SimpleOwner']"
 		[global::Android.Runtime.Register ("org/signal/libsignal/internal/NativeHandleGuard$SimpleOwner", DoNotGenerateAcw=true)]
