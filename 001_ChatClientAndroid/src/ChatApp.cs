@@ -80,6 +80,7 @@ internal sealed class ChatApp : IDisposable
             }
 
             var readable = !encrypted || payload != null;
+            var replyTo = payload?.ReplyTo is { } reply ? new CachedReplyPreview(reply.MessageId, reply.SenderName, reply.Text) : null;
             Cache.UpsertMessage(new CachedMessage(
                 serverMessageId: message.MessageId,
                 conversationType: ConversationType.Group,
@@ -95,12 +96,28 @@ internal sealed class ChatApp : IDisposable
                 isRead: message.IsRead,
                 readAt: message.ReadAt,
                 attachments: attachments.Count == 0 ? null : attachments,
-                replyTo: payload?.ReplyTo is { } reply ? new CachedReplyPreview(reply.MessageId, reply.SenderName, reply.Text) : null));
+                replyTo: replyTo));
             lines.Add(!readable ? $"{message.SenderName}: [cannot decrypt]"
-                : $"{message.SenderName}: {string.Join(" ", attachments.Select(a => $"[{a.FileName}]").Append(text ?? "")).Trim()}");
+                : $"{message.SenderName}: {string.Join(" ", attachments.Select(a => $"[{a.FileName}]").Append(text ?? "")).Trim()}{ReplySuffix(replyTo)}");
         }
         return lines;
     }
+
+    /// <summary>
+    /// Sends text in reply to a message of the group as this user's cache holds it: its id, sender
+    /// and text travel as the preview.
+    /// </summary>
+    public Task<GroupTextSendResult> ReplyAsync(GroupItem group, int messageId, string text)
+    {
+        var conversationId = Cache.EnsureConversation(ConversationType.Group, null, group.GroupId, group.Name);
+        var original = Cache.GetMessages(conversationId, 1, messageId + 1).FirstOrDefault(message => message.ServerMessageId == messageId)
+            ?? throw new InvalidOperationException($"Message #{messageId} is not in this chat's cache.");
+        return Sender.SendTextAsync(group, text, new ReplyPreview(original.ServerMessageId, original.SenderNameSnapshot, original.Body));
+    }
+
+    /// <summary>What a line shows after a reply's text, e.g. " (re #1 alice: hello)".</summary>
+    public static string ReplySuffix(CachedReplyPreview? reply) =>
+        reply == null ? "" : $" (re #{reply.MessageId} {reply.SenderName}: {reply.Text})";
 
     public void Dispose() => Database.Dispose();
 }

@@ -8,7 +8,7 @@ namespace ChatClientAndroid;
 internal static class Program
 {
     private const string Usage = "commands: groups | send <groupId> <text> | image <groupId> <path> [caption] | file <groupId> <path> [caption] | "
-        + "read <groupId> | rotate <groupId> [userId ...] | forget <groupId> | chats | history <groupId> [beforeMessageId] | "
+        + "reply <groupId> <messageId> <text> | read <groupId> | rotate <groupId> [userId ...] | forget <groupId> | chats | history <groupId> [beforeMessageId] | "
         + "delete <messageId ...> | clear | export <path> <passphrase> | import <path> <passphrase> | quit";
 
     public static async Task<int> Main(string[] args)
@@ -43,8 +43,7 @@ internal static class Program
                 {
                     Console.WriteLine(Usage);
                 }
-                catch (Exception e) when (e is InvalidOperationException or HttpRequestException or IOException
-                                              or System.Security.Cryptography.CryptographicException)
+                catch (Exception e)
                 {
                     Console.WriteLine($"error: {e.Message}");
                 }
@@ -55,7 +54,12 @@ internal static class Program
 
     private static async Task RunAsync(ChatApp app, string[] words)
     {
-        GroupItem Group() => app.FindGroup(int.Parse(words[1])) ?? throw new ArgumentException("Unknown group.");
+        GroupItem Group()
+        {
+            var group = app.FindGroup(int.Parse(words[1])) ?? throw new InvalidOperationException("Unknown group.");
+            app.Cache.EnsureConversation(ConversationType.Group, null, group.GroupId, group.Name);
+            return group;
+        }
         string[] Rest() => words.Length > 2 ? words[2].Split(' ', 2) : [];
 
         switch (words.FirstOrDefault())
@@ -71,6 +75,9 @@ internal static class Program
                 break;
             case "file":
                 Console.WriteLine($"sent #{(await app.Sender.SendFileAsync(Group(), Rest()[0], Path.GetFileName(Rest()[0]), Rest().ElementAtOrDefault(1))).Response.MessageId}");
+                break;
+            case "reply":
+                Console.WriteLine($"sent #{(await app.ReplyAsync(Group(), int.Parse(Rest()[0]), Rest()[1])).Response.MessageId}");
                 break;
             case "read":
                 foreach (var text in await app.ReadGroupAsync(Group())) Console.WriteLine(text);
@@ -90,7 +97,8 @@ internal static class Program
                 var conversationId = app.Cache.EnsureConversation(ConversationType.Group, null, Group().GroupId);
                 foreach (var message in app.Cache.GetMessages(conversationId, 20, words.Length > 2 ? int.Parse(words[2]) : null))
                     Console.WriteLine($"#{message.ServerMessageId} {message.SenderNameSnapshot}: "
-                        + string.Join(" ", (message.Attachments ?? []).Select(a => $"[{a.FileName}]").Append(message.Body ?? (message.IsEncrypted ? "[encrypted message]" : ""))).Trim());
+                        + string.Join(" ", (message.Attachments ?? []).Select(a => $"[{a.FileName}]").Append(message.Body ?? (message.IsEncrypted ? "[encrypted message]" : ""))).Trim()
+                        + ChatApp.ReplySuffix(message.ReplyTo));
                 break;
             case "delete":
                 app.Cache.RemoveMessages(words.Skip(1).SelectMany(w => w.Split(' ')).Select(int.Parse));
@@ -99,9 +107,10 @@ internal static class Program
                 app.Cache.ClearAll();
                 break;
             case "export":
+                var passphrase = words[2];
                 await using (var output = File.Create(words[1]))
                 {
-                    var exported = await new HistoryExportService().ExportAsync(app.Cache, app.Login.UserId, output, words[2],
+                    var exported = await new HistoryExportService().ExportAsync(app.Cache, app.Login.UserId, output, passphrase,
                         new HistoryArchiveOptions(IncludeAttachments: true, IncludeThumbnails: true), app.Attachments);
                     Console.WriteLine($"exported {exported.ConversationCount} chats, {exported.MessageCount} messages, {exported.AttachmentFileCount} files");
                 }

@@ -30,4 +30,27 @@ public class ClientStartTests
 
         Assert.Equal(1, await ChatClientAndroid.Program.Main([world.Url, "bob@example.com", "wrong"]));
     }
+
+    [Fact]
+    public async Task A_refused_command_prints_its_error_and_the_client_reads_on()
+    {
+        await using var world = await ChatWorld.StartAsync();
+        var notAnArchive = Path.Combine(Directory.CreateDirectory(ChatWorld.FilesDir).FullName, "notes.txt");
+        await File.WriteAllTextAsync(notAnArchive, "plain text");
+        var output = new StringWriter();
+        var (input, console) = (Console.In, Console.Out);
+        Console.SetIn(new StringReader($"import {notAnArchive} secret\ngroups\nquit\n"));
+        Console.SetOut(output);
+        try
+        {
+            Assert.Equal(0, await ChatClientAndroid.Program.Main([world.Url, "alice@example.com", "alice-pass"]));
+        }
+        finally
+        {
+            Console.SetIn(input);
+            Console.SetOut(console);
+        }
+
+        Assert.Contains("error: This is not a history archive.\n1 Everyone\n", output.ToString().ReplaceLineEndings("\n"));
+    }
 }

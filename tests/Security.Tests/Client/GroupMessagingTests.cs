@@ -22,10 +22,25 @@ public class GroupMessagingTests
         var atBob = await bob.Crypto.TryDecryptMessageAsync(1, sent.EncryptedMessage);
         Assert.Equal(("hello", reply), (atBob!.Text, atBob.ReplyTo));
         Assert.Equal("hello", (await carol.Crypto.TryDecryptMessageAsync(1, sent.EncryptedMessage))!.Text);
-        Assert.Equal(["alice: hello"], await bob.ReadGroupAsync(bob.FindGroup(1)!));
+        Assert.Equal(["alice: hello (re #7 bob: earlier)"], await bob.ReadGroupAsync(bob.FindGroup(1)!));
 
         var cached = Assert.Single(alice.Cache.GetMessages(alice.Cache.EnsureConversation(ConversationType.Group, null, 1), 10));
         Assert.Equal((sent.Response.MessageId, "hello", (int?)alice.Login.UserId), (cached.ServerMessageId, cached.Body, cached.SenderId));
+    }
+
+    [Fact]
+    public async Task A_reply_carries_the_cached_message_as_its_preview()
+    {
+        await using var world = await ChatWorld.StartAsync();
+        var alice = await world.SignInAsync("alice");
+        var bob = await world.SignInAsync("bob");
+        var hello = await alice.Sender.SendTextAsync(alice.FindGroup(2)!, "hello");
+        await bob.ReadGroupAsync(bob.FindGroup(2)!);
+
+        var answer = await bob.ReplyAsync(bob.FindGroup(2)!, hello.Response.MessageId, "sure");
+
+        Assert.Equal($"bob: sure (re #{hello.Response.MessageId} alice: hello)", (await alice.ReadGroupAsync(alice.FindGroup(2)!))[1]);
+        await Assert.ThrowsAsync<InvalidOperationException>(() => bob.ReplyAsync(bob.FindGroup(2)!, answer.Response.MessageId + 1, "no"));
     }
 
     [Fact]
