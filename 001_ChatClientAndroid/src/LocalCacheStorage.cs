@@ -22,8 +22,9 @@ internal sealed class CacheKeyProvider : ICacheKeyProvider
 }
 
 /// <summary>
-/// Downloaded attachments and their thumbnails as files under FilesDir/attachments/{conversation}.
-/// A file that isn't there reads as an empty stream.
+/// Downloaded attachments and their thumbnails as files under FilesDir/attachments/{id}, where the
+/// app, the history export and the import all pass the user's id as the conversation id. A file that
+/// isn't there reads as an empty stream.
 /// </summary>
 internal sealed class AttachmentArchiveStore : IAttachmentArchiveStore
 {

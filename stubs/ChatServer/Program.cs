@@ -55,8 +55,7 @@ namespace ChatServer
             api.MapGet("/groups/{groupId:int}/members", (int groupId, HttpContext http) =>
             {
                 lock (state)
-                    return state.Member(groupId, Me(http), out var group) ?? Results.Ok(group!.Members
-                        .Select(id => state.Seed.Users.First(u => u.Id == id)).Select(u => new GroupMemberItem(u.Id, u.Name)).ToList());
+                    return state.Member(groupId, Me(http), out var group) ?? Results.Ok(group!.Members.Select(id => new GroupMemberItem(id)).ToList());
             });
 
             api.MapGet("/groups/{groupId:int}/key/current-version", (int groupId, HttpContext http) =>
@@ -70,7 +69,7 @@ namespace ChatServer
                 {
                     if (state.Member(groupId, Me(http), out _) is { } refused) return refused;
                     return state.Keys.TryGetValue((groupId, keyVersion), out var copies) && copies.TryGetValue((Me(http), deviceId), out var copy)
-                        ? Results.Ok(new GroupKeyResponse(keyVersion, copy.SenderUserId, copy.SenderDeviceId, copy.Content))
+                        ? Results.Ok(new GroupKeyResponse(copy.SenderUserId, copy.SenderDeviceId, copy.Content))
                         : Results.Text("Group key not found.", statusCode: 404);
                 }
             });
@@ -224,8 +223,8 @@ namespace ChatServer
     public sealed record LoginRequest(string Email, string Password);
     public sealed record LoginResponse(string Token, int UserId, string UserName);
     public sealed record GroupItem(int GroupId, string Name);
-    public sealed record GroupMemberItem(int UserId, string UserName);
-    public sealed record GroupKeyResponse(int KeyVersion, int SenderUserId, uint SenderDeviceId, string Content);
+    public sealed record GroupMemberItem(int UserId);
+    public sealed record GroupKeyResponse(int SenderUserId, uint SenderDeviceId, string Content);
     public sealed record GroupKeyDeviceContentRequest(int UserId, uint DeviceId, string Content);
     public sealed record UpsertGroupKeyRequest(int KeyVersion, uint SenderDeviceId, List<GroupKeyDeviceContentRequest> Contents);
     public sealed record PublishSignalPreKeyPayload(uint RegistrationId, uint DeviceId, uint PreKeyId, uint SignedPreKeyId, uint KyberPreKeyId,
