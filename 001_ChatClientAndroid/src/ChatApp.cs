@@ -20,6 +20,7 @@ internal sealed class ChatApp : IDisposable
         Cache = new MessageCacheRepository(database);
         Crypto = new GroupCryptoService(api, serverUrl, login.UserId, signal, FindGroup);
         Sender = new GroupMessageSender(api, serverUrl, login.UserId, login.UserName, signal, Cache, Crypto);
+        Attachments = new AttachmentArchiveStore(login.UserId);
     }
 
     public ApiClient Api { get; }
@@ -30,7 +31,7 @@ internal sealed class ChatApp : IDisposable
     public MessageCacheRepository Cache { get; }
     public GroupCryptoService Crypto { get; }
     public GroupMessageSender Sender { get; }
-    public AttachmentArchiveStore Attachments { get; } = new();
+    public AttachmentArchiveStore Attachments { get; }
 
     public static async Task<ChatApp> StartAsync(string serverUrl, string email, string password)
     {
@@ -58,7 +59,7 @@ internal sealed class ChatApp : IDisposable
     {
         var lines = new List<string>();
         var messages = await Api.GetAsync<List<MessageItem>>(ServerUrl, $"/api/messages/group/{group.GroupId}");
-        Cache.EnsureConversation(ConversationType.Group, null, group.GroupId, group.Name);
+        var conversationId = Cache.EnsureConversation(ConversationType.Group, null, group.GroupId, group.Name);
         foreach (var message in messages)
         {
             var encrypted = GroupCryptoService.IsGroupEncrypted(message.IsEncrypted, message.EncryptionProtocol);
@@ -71,12 +72,12 @@ internal sealed class ChatApp : IDisposable
                 var plain = encrypted ? await Crypto.TryDecryptAttachmentAsync(group.GroupId, message.MessageContent, bytes) : bytes;
                 if (plain != null)
                 {
-                    await using var file = Attachments.CreateAttachmentWrite(Login.UserId, item.AttachmentId);
+                    await using var file = Attachments.CreateAttachmentWrite(conversationId, item.AttachmentId);
                     await file.WriteAsync(plain);
                 }
                 attachments.Add(new CachedAttachment(item.AttachmentId, payload?.Attachment?.FileName ?? item.FileName,
                     payload?.Attachment?.ContentType ?? item.ContentType, plain?.Length ?? item.FileSize,
-                    plain == null ? null : Attachments.PathOf(Login.UserId, item.AttachmentId), plain != null));
+                    plain == null ? null : Attachments.PathOf(conversationId, item.AttachmentId), plain != null));
             }
 
             var readable = !encrypted || payload != null;

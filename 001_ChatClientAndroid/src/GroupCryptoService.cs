@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
 
@@ -167,7 +168,15 @@ internal sealed class GroupCryptoService
         if (envelope == null || group == null)
             return null;
         var material = await GetOrCreateGroupKeyAsync(group, envelope.KeyVersion);
-        return AttachmentCrypto.DecryptWithKey(downloaded, material.Key, payload.Attachment.Nonce, payload.Attachment.Tag);
+        try
+        {
+            return AttachmentCrypto.DecryptWithKey(downloaded, material.Key, payload.Attachment.Nonce, payload.Attachment.Tag);
+        }
+        catch (CryptographicException)
+        {
+            // A corrupted or truncated download fails the authentication tag.
+            return null;
+        }
     }
 
     public void ClearGroupKeyCache(int groupId)

@@ -22,15 +22,21 @@ internal sealed class CacheKeyProvider : ICacheKeyProvider
 }
 
 /// <summary>
-/// Downloaded attachments and their thumbnails as files under FilesDir/attachments/{id}, where the
-/// app, the history export and the import all pass the user's id as the conversation id. A file that
-/// isn't there reads as an empty stream.
+/// Downloaded attachments and their thumbnails as files under FilesDir/attachments/{userId}/{conversationId},
+/// the local id of the cached conversation. A file that isn't there reads as an empty stream.
 /// </summary>
 internal sealed class AttachmentArchiveStore : IAttachmentArchiveStore
 {
+    private readonly int _userId;
+
+    public AttachmentArchiveStore(int userId)
+    {
+        _userId = userId;
+    }
+
     public string PathOf(int conversationId, int attachmentId, bool thumbnail = false)
     {
-        var dir = Path.Combine(Android.App.Application.Context.FilesDir!.AbsolutePath, "attachments", conversationId.ToString());
+        var dir = Path.Combine(Android.App.Application.Context.FilesDir!.AbsolutePath, "attachments", _userId.ToString(), conversationId.ToString());
         Directory.CreateDirectory(dir);
         return Path.Combine(dir, thumbnail ? $"{attachmentId}.thumb.jpg" : $"{attachmentId}.bin");
     }

@@ -40,6 +40,14 @@ public sealed class HistoryExportService
 
             if (options.IncludeAttachments && attachmentStore is not null)
             {
+                // The store files each attachment under the local id of the conversation whose
+                // message first references it.
+                var conversationIds = new Dictionary<int, int>();
+                foreach (var message in snapshot.Messages)
+                    foreach (var attachment in message.Attachments ?? Array.Empty<CachedAttachment>())
+                        conversationIds.TryAdd(attachment.ServerAttachmentId,
+                            repository.EnsureConversation(message.ConversationType, message.OtherUserId, message.GroupId));
+
                 // One entry per ServerAttachmentId, keeping the first reference's metadata. Ids of
                 // zero or less are skipped and appear in no list.
                 var uniqueAttachments = snapshot.Messages
@@ -54,10 +62,10 @@ public sealed class HistoryExportService
                     var exportedSize = await TryWriteBinaryEntryAsync(
                         zip,
                         entryPath,
-                        attachmentStore.OpenAttachmentRead(userId, attachment.ServerAttachmentId),
+                        attachmentStore.OpenAttachmentRead(conversationIds[attachment.ServerAttachmentId], attachment.ServerAttachmentId),
                         cancellationToken);
-                    // A zero size, from a null stream, an empty seekable stream or a non-seekable
-                    // source, puts the attachment in the missing list.
+                    // A zero size, from a null or an empty stream, puts the attachment in the
+                    // missing list.
                     if (exportedSize > 0)
                     {
                         attachmentEntries.Add(new AttachmentArchiveEntry(
@@ -86,7 +94,7 @@ public sealed class HistoryExportService
                         var thumbnailSize = await TryWriteBinaryEntryAsync(
                             zip,
                             thumbnailPath,
-                            attachmentStore.OpenThumbnailRead(userId, attachment.ServerAttachmentId),
+                            attachmentStore.OpenThumbnailRead(conversationIds[attachment.ServerAttachmentId], attachment.ServerAttachmentId),
                             cancellationToken);
                         if (thumbnailSize > 0)
                         {
@@ -183,11 +191,9 @@ public sealed class HistoryExportService
         // Stored without compression. The exported size is the raw byte count copied from source.
         var entry = zip.CreateEntry(path, CompressionLevel.NoCompression);
         await using var stream = entry.Open();
-        var before = source.CanSeek ? source.Position : 0L;
         await source.CopyToAsync(stream, cancellationToken);
-        // Size is the position advance, so a seekable source already partway through counts only
-        // the remaining bytes. A non-seekable source always reports 0, though its entry is still
-        // written.
-        return source.CanSeek ? source.Position - before : 0L;
+        // Size is the count of bytes written into the entry, seekable source or not, so a seekable
+        // source already partway through counts only the remaining bytes.
+        return stream.Position;
     }
 }

@@ -45,6 +45,14 @@ public sealed class HistoryImportService
 
         if (attachmentStore is not null)
         {
+            // The store files each attachment under the local id of the conversation whose message
+            // first references it.
+            var conversationIds = new Dictionary<int, int>();
+            foreach (var message in messages)
+                foreach (var attachment in message.Attachments ?? Array.Empty<CachedAttachment>())
+                    conversationIds.TryAdd(attachment.ServerAttachmentId,
+                        repository.EnsureConversation(message.ConversationType, message.OtherUserId, message.GroupId));
+
             var attachments = await ReadJsonEntryAsync<List<AttachmentArchiveEntry>>(zip, "attachments.json", cancellationToken)
                               ?? [];
             foreach (var item in attachments)
@@ -58,7 +66,7 @@ public sealed class HistoryImportService
                 await using var input = entry.Open();
                 // The write stream is disposed at the end of each iteration, before the next
                 // attachment opens its own.
-                await using var output = attachmentStore.CreateAttachmentWrite(userId, item.AttachmentId);
+                await using var output = attachmentStore.CreateAttachmentWrite(conversationIds[item.AttachmentId], item.AttachmentId);
                 await input.CopyToAsync(output, cancellationToken);
                 imported++;
                 // The uncompressed length of the entry, so a 10 KB file stored as 3 KB adds 10240
@@ -75,7 +83,7 @@ public sealed class HistoryImportService
                     continue;
 
                 await using var input = entry.Open();
-                await using var output = attachmentStore.CreateThumbnailWrite(userId, item.AttachmentId);
+                await using var output = attachmentStore.CreateThumbnailWrite(conversationIds[item.AttachmentId], item.AttachmentId);
                 await input.CopyToAsync(output, cancellationToken);
                 thumbnailsImported++;
                 thumbnailBytesImported += entry.Length;

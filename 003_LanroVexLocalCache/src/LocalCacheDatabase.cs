@@ -38,29 +38,38 @@ namespace LanroVex.LocalCache
                 Pooling = false,
             };
             var connection = new SqliteConnection(builder.ToString());
-            connection.Open();
-
-            using (SqliteCommand keyCmd = connection.CreateCommand())
+            try
             {
-                // SQLCipher must receive the key before any other statement touches the file; the
-                // x'..' form passes the raw bytes as a hex blob, so 32 key bytes become 64 hex
-                // characters.
-                keyCmd.CommandText = $"PRAGMA key = \"x'{keyHex}'\";";
-                keyCmd.ExecuteNonQuery();
-            }
-            Array.Clear(key, 0, key.Length);
+                connection.Open();
 
-            // These run only after the key, since journal_mode needs to read the encrypted header.
-            // foreign_keys is a per-connection setting and is off unless set on each open.
-            using (SqliteCommand pragma = connection.CreateCommand())
+                using (SqliteCommand keyCmd = connection.CreateCommand())
+                {
+                    // SQLCipher must receive the key before any other statement touches the file; the
+                    // x'..' form passes the raw bytes as a hex blob, so 32 key bytes become 64 hex
+                    // characters.
+                    keyCmd.CommandText = $"PRAGMA key = \"x'{keyHex}'\";";
+                    keyCmd.ExecuteNonQuery();
+                }
+                Array.Clear(key, 0, key.Length);
+
+                // These run only after the key, since journal_mode needs to read the encrypted header.
+                // foreign_keys is a per-connection setting and is off unless set on each open.
+                using (SqliteCommand pragma = connection.CreateCommand())
+                {
+                    pragma.CommandText = "PRAGMA journal_mode=WAL; PRAGMA foreign_keys=ON;";
+                    pragma.ExecuteNonQuery();
+                }
+
+                var cache = new LocalCacheDatabase(connection);
+                cache.Migrate();
+                return cache;
+            }
+            catch
             {
-                pragma.CommandText = "PRAGMA journal_mode=WAL; PRAGMA foreign_keys=ON;";
-                pragma.ExecuteNonQuery();
+                // A wrong key, a corrupt file or a failed migration leaves no open connection.
+                connection.Dispose();
+                throw;
             }
-
-            var cache = new LocalCacheDatabase(connection);
-            cache.Migrate();
-            return cache;
         }
 
         // ---------------- Schema & migrations ----------------

@@ -294,8 +294,8 @@ public sealed class MessageCacheRepository
             cmd.Transaction = tx;
             // On conflict, the nullable text columns use COALESCE so a later sync that sends null
             // (for example, an encrypted body not yet decrypted) never erases a value already
-            // cached. Read and deleted flags and sent_at, by contrast, always take the incoming
-            // value.
+            // cached. Read and deleted flags, sent_at and status, by contrast, always take the
+            // incoming value.
             cmd.CommandText = """
                 INSERT INTO messages(
                     server_message_id, conversation_id, conversation_type, other_user_id, group_id,
@@ -313,6 +313,7 @@ public sealed class MessageCacheRepository
                     is_deleted          = excluded.is_deleted,
                     deleted_at          = excluded.deleted_at,
                     sent_at             = excluded.sent_at,
+                    status              = excluded.status,
                     -- refresh body only if a decrypted value now exists (don't overwrite with null)
                     body                = COALESCE(excluded.body, messages.body),
                     sender_name_snapshot = COALESCE(excluded.sender_name_snapshot, messages.sender_name_snapshot),

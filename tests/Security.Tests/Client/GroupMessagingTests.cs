@@ -68,7 +68,7 @@ public class GroupMessagingTests
             Assert.Equal(contentType, (await bob.Crypto.TryDecryptMessageAsync(2, item.MessageContent))!.Attachment!.ContentType);
 
             downloaded[0] ^= 1;
-            Assert.ThrowsAny<Exception>(() => bob.Crypto.TryDecryptAttachmentAsync(2, item.MessageContent, downloaded).GetAwaiter().GetResult());
+            Assert.Null(await bob.Crypto.TryDecryptAttachmentAsync(2, item.MessageContent, downloaded));
         }
     }
 

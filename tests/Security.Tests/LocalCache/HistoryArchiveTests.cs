@@ -35,31 +35,34 @@ public class HistoryArchiveTests
     [Fact]
     public async Task Export_then_import_brings_back_conversations_messages_and_files()
     {
+        // Files are kept by conversation id, which is not the user id (7).
+        var repo = RepositoryWithHistory();
+        var sourceId = Assert.Single(repo.GetRecentConversations(10)).ConversationId;
         var source = new FolderArchiveStore(TempDir.New());
-        await File.WriteAllBytesAsync(source.PathOf("a", 40), [1, 2, 3]);
-        await File.WriteAllBytesAsync(source.PathOf("t", 40), [9]);
-        await File.WriteAllBytesAsync(source.PathOf("a", 41), [4, 5]);
+        await File.WriteAllBytesAsync(source.PathOf("a", sourceId, 40), [1, 2, 3]);
+        await File.WriteAllBytesAsync(source.PathOf("t", sourceId, 40), [9]);
+        await File.WriteAllBytesAsync(source.PathOf("a", sourceId, 41), [4, 5]);
 
         var archive = new MemoryStream();
-        var exported = await new HistoryExportService().ExportAsync(RepositoryWithHistory(), 1, archive, "correct horse", Everything, source);
+        var exported = await new HistoryExportService().ExportAsync(repo, 7, archive, "correct horse", Everything, source);
         Assert.Equal((3, 2, 2, 0, 5L, 1), (exported.MessageCount, exported.AttachmentMetadataCount, exported.AttachmentFileCount,
             exported.MissingAttachmentFileCount, exported.AttachmentBytes, exported.ThumbnailFileCount));
 
         var target = new FolderArchiveStore(TempDir.New());
         var fresh = NewRepository();
         archive.Position = 0;
-        var imported = await new HistoryImportService().ImportAsync(fresh, 1, archive, "correct horse", target);
+        var imported = await new HistoryImportService().ImportAsync(fresh, 7, archive, "correct horse", target);
 
-        Assert.Equal(("lanrovex.history", "1", 1, 3, 2, 1), (imported.Format, imported.UserId, imported.ConversationCount,
+        Assert.Equal(("lanrovex.history", "7", 1, 3, 2, 1), (imported.Format, imported.UserId, imported.ConversationCount,
             imported.MessageCount, imported.AttachmentFileCount, imported.ThumbnailFileCount));
         var conversation = Assert.Single(fresh.GetRecentConversations(10));
         Assert.Equal("Team", conversation.Title);
         var messages = fresh.GetMessages(conversation.ConversationId, 10);
         Assert.Equal(["doc", "photo", "hello"], messages.Select(m => m.Body));
         Assert.Equal("p.jpg", messages[1].Attachments![0].FileName);
-        Assert.Equal([1, 2, 3], await File.ReadAllBytesAsync(target.PathOf("a", 40)));
-        Assert.Equal([4, 5], await File.ReadAllBytesAsync(target.PathOf("a", 41)));
-        Assert.Equal([9], await File.ReadAllBytesAsync(target.PathOf("t", 40)));
+        Assert.Equal([1, 2, 3], await File.ReadAllBytesAsync(target.PathOf("a", conversation.ConversationId, 40)));
+        Assert.Equal([4, 5], await File.ReadAllBytesAsync(target.PathOf("a", conversation.ConversationId, 41)));
+        Assert.Equal([9], await File.ReadAllBytesAsync(target.PathOf("t", conversation.ConversationId, 40)));
     }
 
     [Fact]
@@ -69,7 +72,7 @@ public class HistoryArchiveTests
         Assert.Equal((0, 2), (withoutStore.AttachmentFileCount, withoutStore.MissingAttachmentFileCount));
 
         var store = new FolderArchiveStore(TempDir.New());
-        await File.WriteAllBytesAsync(store.PathOf("a", 40), [1]);
+        await File.WriteAllBytesAsync(store.PathOf("a", 1, 40), [1]);
         var partial = await new HistoryExportService().ExportAsync(RepositoryWithHistory(), 1, new MemoryStream(), "p", Everything, store);
         Assert.Equal((1, 1, 0), (partial.AttachmentFileCount, partial.MissingAttachmentFileCount, partial.ThumbnailFileCount));
     }
