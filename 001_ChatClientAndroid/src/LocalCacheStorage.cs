@@ -22,8 +22,9 @@ internal sealed class CacheKeyProvider : ICacheKeyProvider
 }
 
 /// <summary>
-/// Downloaded attachments and their thumbnails as files under FilesDir/attachments/{userId}/{conversationId},
-/// the local id of the cached conversation. A file that isn't there reads as an empty stream.
+/// Downloaded attachments and their thumbnails as files under
+/// FilesDir/attachments/{userId}/{conversationId}, the local id of the cached conversation. A file
+/// that isn't there reads as an empty stream.
 /// </summary>
 internal sealed class AttachmentArchiveStore : IAttachmentArchiveStore
 {
