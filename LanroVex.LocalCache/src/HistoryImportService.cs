@@ -14,8 +14,8 @@ public sealed class HistoryImportService
         CancellationToken cancellationToken = default)
     {
         // The whole decrypted archive is held in memory before the zip is opened.
-        var encrypted = await HistoryArchiveCrypto.DecryptFromAsync(source, passphrase, cancellationToken);
-        using var memory = new MemoryStream(encrypted);
+        var decrypted = await HistoryArchiveCrypto.DecryptFromAsync(source, passphrase, cancellationToken);
+        using var memory = new MemoryStream(decrypted);
         using var zip = new ZipArchive(memory, ZipArchiveMode.Read, leaveOpen: false);
 
         var manifest = await ReadJsonEntryAsync<HistoryArchiveManifest>(zip, "manifest.json", cancellationToken)
